@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityEngine.Purchasing;
 using GooglePlayGames;
-using Stores;
 public class Play1Script : MonoBehaviour
 {
 	public Sprite BlackS;
