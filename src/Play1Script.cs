@@ -406,7 +406,7 @@ public class Play1Script : MonoBehaviour
 			te.text = "Tiles Easy";
 		}
 		Text teG = EasyGO.GetComponent<Text> ();
-		teG.text = "BEST SCORE: " + PlayerPrefs.GetInt ("HIGHSCORE");
+		teG.text = "BEST SCORE: " + PlayerPrefs.GetInt (HIGHSCORE);
 
 		teG = ScoreGO.GetComponent<Text> ();
 		teG.text = "";

@@ -1,6 +1,7 @@
 // Starts each test from a new install and runs the game as the example host does.
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Purchasing;
@@ -10,6 +11,7 @@ using Xunit;
 
 public abstract class Game
 {
+	static int best = 1000000;
 	protected readonly StringWriter Out = new StringWriter ();
 
 	protected Game ()
@@ -26,5 +28,10 @@ public abstract class Game
 	protected static Image Image (string name) { return GameObject.Find (name).GetComponent<Image> (); }
 	protected static bool On (string canvas) { return GameObject.Find (canvas).GetComponent<Canvas> ().enabled; }
 	protected static int Pref (string key) { return PlayerPrefs.GetInt (key); }
+	protected static float Y (int tile) { return GameObject.Find ("Button" + tile).transform.position.y; }
+	protected static string Tile (int tile) { return Image ("Button" + tile).sprite.name; }
+	protected static int[] Black () { return Enumerable.Range (1, 20).Where (i => Tile (i) == "Black").ToArray (); }
+	// Play Games keeps the best score ever reported, so each test reports a new one.
+	protected static int NewBest () { return best += 100; }
 	protected string Printed () { string s = Out.ToString (); Out.GetStringBuilder ().Clear (); return s; }
 }

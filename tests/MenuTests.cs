@@ -108,15 +108,16 @@ public class MenuTests : Game
 	public void LeaderboardReportsSixScores ()
 	{
 		Start ();
+		int best = NewBest ();
 		for (int i = 0; i < 6; i++) {
-			PlayerPrefs.SetInt ("HighScorePlay" + i, 100000 + i);
+			PlayerPrefs.SetInt ("HighScorePlay" + i, best + i);
 		}
 		Do ("click TopClick");
 		Assert.Equal (1, Pref ("PlayGame"));
 		Assert.Equal (1, Pref ("DaLogin"));
 		string shown = Printed ();
 		for (int i = 0; i < 6; i++) {
-			Assert.Contains ("leaderboard YOUR_LEADERBOARD_ID_" + i + ": " + (100000 + i), shown);
+			Assert.Contains ("leaderboard YOUR_LEADERBOARD_ID_" + i + ": " + (best + i), shown);
 		}
 	}
 

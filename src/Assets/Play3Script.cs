@@ -829,7 +829,7 @@ public class Play3Script : MonoBehaviour {
 			texti.text = "Tiles Easy";
 		}
 		texti = EasyGO.GetComponent<Text> ();
-		texti.text = "BEST SCORE: " + PlayerPrefs.GetInt ("HIGHSCORE").ToString ();
+		texti.text = "BEST SCORE: " + PlayerPrefs.GetInt (HIGHSCORE).ToString ();
 		texti = ScoreGO.GetComponent<Text> ();
 		texti.text = "";
 		Au = GetComponents<AudioSource> ();
