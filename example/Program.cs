@@ -22,6 +22,7 @@ public static class Program
 	{
 		Host.Register ("Menu", Menu);
 		Host.Register ("Play1", () => Play<Play1Script, ButtonMove> ());
+		Host.Register ("Play3", () => Play<Play3Script, ButtonMove3> ());
 		Host.Quit = false;
 		SceneManager.LoadScene ("Menu");
 		Host.Frame ();

@@ -31,6 +31,19 @@ public abstract class Game
 	protected static float Y (int tile) { return GameObject.Find ("Button" + tile).transform.position.y; }
 	protected static string Tile (int tile) { return Image ("Button" + tile).sprite.name; }
 	protected static int[] Black () { return Enumerable.Range (1, 20).Where (i => Tile (i) == "Black").ToArray (); }
+	protected void Play (string button)
+	{
+		Start ();
+		Do ("click " + button);
+		Printed ();
+	}
+
+	protected void TapLowest ()
+	{
+		int[] black = Black ().OrderBy (Y).ToArray ();
+		Do (black.Length == 0 ? "wait 0.017" : "click Button" + black[0] + "Click");
+	}
+
 	// Play Games keeps the best score ever reported, so each test reports a new one.
 	protected static int NewBest () { return best += 100; }
 	protected string Printed () { string s = Out.ToString (); Out.GetStringBuilder ().Clear (); return s; }

@@ -6,19 +6,6 @@ public class Play1Tests : Game
 {
 	static Play1Script Play1 { get { return GameObject.Find ("Main Camera").GetComponent<Play1Script> (); } }
 
-	void TapLowest ()
-	{
-		int[] black = Black ().OrderBy (Y).ToArray ();
-		Do (black.Length == 0 ? "wait 0.017" : "click Button" + black[0] + "Click");
-	}
-
-	void Play (string button)
-	{
-		Start ();
-		Do ("click " + button);
-		Printed ();
-	}
-
 	[Fact]
 	public void RoundStartsWithTheSongTheModeAndFourBlackTiles ()
 	{

@@ -1,0 +1,141 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class Play3Tests : Game
+{
+	static Play3Script Play3 { get { return GameObject.Find ("Main Camera").GetComponent<Play3Script> (); } }
+
+	[Fact]
+	public void RoundStartsWithoutTheTilesOfEmptyFirstEntries ()
+	{
+		PlayerPrefs.SetInt ("BaiChon", 1);
+		Play ("Play4Cl");
+		Assert.Equal ("Play3", Host.Scene);
+		Assert.Equal ("Closer", Text ("TextSong").text);
+		Assert.Equal ("Tiles Easy", Text ("TextMode").text);
+		Assert.Equal ("1000", Text ("TextDiamonds").text);
+		Assert.Equal (new[] { 6 }, Black ());
+		PlayerPrefs.SetInt ("BaiChon", 3);
+		Play ("Play5Cl");
+		Assert.Equal ("Setting Fires", Text ("TextSong").text);
+		Assert.Equal ("Tiles Hard", Text ("TextMode").text);
+		Assert.Equal (new[] { 6, 11, 14, 20 }, Black ());
+	}
+
+	[Fact]
+	public void RowsOfEmptyEntriesComeBlankAndTapsPlayTheNextNonEmptyEntry ()
+	{
+		PlayerPrefs.SetInt ("BaiChon", 1);
+		Play ("Play4Cl");
+		Do ("click Button6Click");
+		Assert.Equal ("play s2.wav\nplay s9.wav\nplay s18.wav\nplay s21.wav\nplay s28.wav\n", Printed ());
+		Do ("wait 0.35");
+		Assert.True (Y (1) > 1900);
+		int[] black = Black ();
+		Assert.Single (black);
+		Assert.True (black[0] < 5);
+		Do ("wait 0.3");
+		Assert.True (Y (5) > 1900);
+		Assert.Single (Black ());
+		Do ("click Button" + black[0] + "Click");
+		Assert.Equal ("play s21.wav\n", Printed ());
+		Assert.Equal (2, Play3.CrScore);
+	}
+
+	[Fact]
+	public void MissedBlackTileEndsTheRoundAndSpeedRisesEveryNineTurnsOfTheTopRow ()
+	{
+		PlayerPrefs.SetInt ("BaiChon", 1);
+		Play ("Play4Cl");
+		int turns = 0;
+		float last = Y (17);
+		while (Play3.Speed == 1650 && turns < 10) {
+			TapLowest ();
+			turns += Y (17) > last ? 1 : 0;
+			last = Y (17);
+		}
+		Assert.Equal (9, turns);
+		Assert.Equal (1650 + 1100 * 0.15f, Play3.Speed, 2);
+		int missed = Black ().OrderBy (Y).First ();
+		Do ("wait 2.5");
+		Assert.True (Play3.KetThuc);
+		Assert.Equal ("Button" + missed, Play3.ButtonBiBlink);
+		Assert.Equal (240, Y (missed), 2);
+	}
+
+	[Fact]
+	public void HardModeRowsOfSeveralNotesGetTwoBlackTiles ()
+	{
+		PlayerPrefs.SetInt ("BaiChon", 8);
+		Play ("Play5Cl");
+		foreach (string tile in new[] { "6", "11", "14", "20" }) {
+			Do ("click Button" + tile + "Click");
+		}
+		Do ("wait 0.4");
+		int[] pair = Black ();
+		Assert.Equal (2, pair.Length);
+		Assert.All (pair, i => Assert.True (i < 5));
+		Do ("click Button" + pair[0] + "Click");
+		Do ("wait 0.25");
+		Assert.True (Play3.KetThuc);
+		Assert.Equal ("Button" + pair[1], Play3.ButtonBiBlink);
+	}
+
+	[Fact]
+	public void RoundEndAddsDiamondsAndKeepsTheBestPerMode ()
+	{
+		PlayerPrefs.SetInt ("BaiChon", 3);
+		Play ("Play5Cl");
+		Do ("click Button6Click");
+		Do ("click Button5Click");
+		Assert.True (Play3.KetThuc);
+		Assert.Equal ("1001", Text ("TextDiamonds").text);
+		Assert.Equal (1, Pref ("HighScorePlay5"));
+		Assert.Equal ("NEW BEST SCORE", Text ("EasyGO").text);
+		Do ("wait 1.6");
+		Assert.Contains ("AdmobVNTIS interstitial shown", Printed ());
+		Assert.True (On ("CanvasGO"));
+		Do ("click RePlayClick");
+		Assert.Equal ("Play3", Host.Scene);
+		Assert.Equal ("BEST SCORE: 1", Text ("EasyGO").text);
+		Do ("click Button6Click");
+		Do ("click Button7Click");
+		Assert.Equal ("BEST SCORE: 1", Text ("EasyGO").text);
+		Assert.Equal ("1002", Text ("TextDiamonds").text);
+		Play ("Play4Cl");
+		Do ("click Button6Click");
+		Do ("click Button8Click");
+		Assert.Equal (1, Pref ("HighScorePlay4"));
+	}
+
+	[Fact]
+	public void BackKeyHomeShareRateMoreGamesAndTop ()
+	{
+		Play ("Play4Cl");
+		Do ("click Button6Click");
+		Do ("key Escape");
+		Assert.True (On ("CanvasQuit"));
+		Assert.Equal (0, Time.timeScale);
+		Do ("click ResumeClick");
+		Assert.False (On ("CanvasQuit"));
+		Assert.Equal (1, Time.timeScale);
+		Printed ();
+		Do ("click ShareClick");
+		Assert.Contains (".putExtra(android.intent.extra.SUBJECT, Chainsmokers Endless Tiles)", Printed ());
+		Do ("click RateClick");
+		Do ("click MoreGameClick");
+		Assert.Equal ("open market://details?id=YOUR_PACKAGE_ID\nopen https://play.google.com/store/apps/developer?id=Example+Studio\n", Printed ());
+		int best = NewBest ();
+		PlayerPrefs.SetInt ("HighScorePlay4", best);
+		Do ("click TopClick");
+		Assert.Contains ("leaderboard LEADERBOARD_ID_PLAY4: " + best, Printed ());
+		Do ("key Escape");
+		Do ("click HomeClick");
+		Assert.Equal ("Menu", Host.Scene);
+		Assert.Equal (1, Time.timeScale);
+		Do ("click Play4Cl");
+		Do ("click QuitClick");
+		Assert.True (Host.Quit);
+	}
+}
