@@ -31,9 +31,21 @@ public abstract class Game
 	protected static float Y (int tile) { return GameObject.Find ("Button" + tile).transform.position.y; }
 	protected static string Tile (int tile) { return Image ("Button" + tile).sprite.name; }
 	protected static int[] Black () { return Enumerable.Range (1, 20).Where (i => Tile (i) == "Black").ToArray (); }
-	protected void Play (string button)
+	// Buys a song as a player does, with diamonds from the store, which only a test can make pay.
+	protected void Buy (int song)
+	{
+		UnityPurchasing.TestPays = true;
+		Do ("click InApp1CL");
+		Do ("click ButtonBuy" + song + "CL");
+	}
+
+	protected void Play (string button, int song = 0)
 	{
 		Start ();
+		if (song > 1) {
+			Buy (song);
+		}
+		Do ("click Button" + song + "CC");
 		Do ("click " + button);
 		Printed ();
 	}

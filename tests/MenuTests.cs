@@ -52,8 +52,9 @@ public class MenuTests : Game
 	[Fact]
 	public void SongListHidesBoughtLocksAndChoosesASong ()
 	{
-		PlayerPrefs.SetInt ("Buy5", 1);
 		Start ();
+		Buy (5);
+		Printed ();
 		Do ("click MoreSongClick");
 		Assert.True (On ("CanvasSong"));
 		Assert.Contains ("AdmobVNTIS banner hidden", Printed ());
@@ -71,19 +72,20 @@ public class MenuTests : Game
 	[Fact]
 	public void BuyingASongCostsTwoThousandDiamondsOrOpensTheAdsCanvas ()
 	{
-		PlayerPrefs.SetInt ("Diamonds", 2500);
 		Start ();
-		Do ("click ButtonBuy2CL");
-		Assert.Equal (1, Pref ("Buy2"));
-		Assert.Equal (":500", Text ("TextDiamonds").text);
-		Assert.False (Image ("ImageSong2").enabled);
-		Assert.False (Image ("ButtonBuy2").enabled);
-		Assert.False (On ("CanvasADS"));
 		Do ("click ButtonBuy3CL");
 		Assert.Equal (0, Pref ("Buy3"));
-		Assert.Equal (500, Pref ("Diamonds"));
+		Assert.Equal (1000, Pref ("Diamonds"));
 		Assert.True (On ("CanvasADS"));
+		Assert.True (Image ("ImageSong3").enabled);
 		Do ("click AdsNoCL");
+		Assert.False (On ("CanvasADS"));
+		Buy (2);
+		Assert.Equal (1, Pref ("Buy2"));
+		Assert.Equal (":29000", Text ("TextDiamonds").text);
+		Assert.False (Image ("ImageSong2").enabled);
+		Assert.False (Image ("ButtonBuy2").enabled);
+		Assert.False (Text ("TextSong2").enabled);
 		Assert.False (On ("CanvasADS"));
 	}
 

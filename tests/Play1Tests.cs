@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.Purchasing;
 using Xunit;
 
 public class Play1Tests : Game
@@ -10,11 +11,12 @@ public class Play1Tests : Game
 	public void RoundStartsWithTheSongTheModeAndFourBlackTiles ()
 	{
 		PlayerPrefs.SetInt ("Buy1", 0);
-		PlayerPrefs.SetInt ("Buy7", 1);
+		Start ();
+		Buy (7);
 		Play ("Play0Cl");
 		Assert.Equal ("Inside Out", Text ("TextSong").text);
 		Assert.Equal ("Tiles Easy", Text ("TextMode").text);
-		Assert.Equal ("1000", Text ("TextDiamonds").text);
+		Assert.Equal ("29000", Text ("TextDiamonds").text);
 		Assert.Equal (new[] { 6, 11, 14, 20 }, Black ());
 		Assert.True (On ("CanvasGuide"));
 		int firstNote = Pref ("InitSound0");
@@ -23,9 +25,9 @@ public class Play1Tests : Game
 		Printed ();
 		Do ("click Button6Click");
 		Assert.Equal ("play s16.wav\nplay s20.wav\nplay s23.wav\nplay s35.wav\n", Printed ());
-		PlayerPrefs.SetInt ("BaiChon", 1);
-		PlayerPrefs.SetInt ("Piano", 0);
-		Play ("Play1Cl");
+		Do ("click HomeClick");
+		Do ("click NhacCuClick");
+		Play ("Play1Cl", 1);
 		Assert.Equal ("Closer", Text ("TextSong").text);
 		Assert.Equal ("Tiles Hard", Text ("TextMode").text);
 		Assert.NotEqual (firstNote, Pref ("InitSound0"));
@@ -50,8 +52,7 @@ public class Play1Tests : Game
 
 	int[] FirstRowOfTwo ()
 	{
-		PlayerPrefs.SetInt ("BaiChon", 8);
-		Play ("Play1Cl");
+		Play ("Play1Cl", 8);
 		foreach (string tile in new[] { "6", "11", "14", "20" }) {
 			Do ("click Button" + tile + "Click");
 		}
@@ -160,7 +161,9 @@ public class Play1Tests : Game
 		Assert.Equal ("BEST SCORE: 2", Text ("EasyGO").text);
 		Assert.Equal ("Red", Image ("ImageGO").sprite.name);
 
-		PlayerPrefs.SetInt ("DaNoAds", 1);
+		Start ();
+		UnityPurchasing.TestPays = true;
+		Do ("click InApp2CL");
 		Play ("Play1Cl");
 		Do ("click Button6Click");
 		Do ("click Button5Click");
@@ -177,8 +180,9 @@ public class Play1Tests : Game
 		PlayerPrefs.SetInt ("HighScorePlay0", 700);
 		Play ("Play0Cl");
 		Assert.Equal (0, Pref ("Un1"));
-		PlayerPrefs.SetInt ("PlayGame", 1);
-		Play ("Play0Cl");
+		Start ();
+		Do ("click PlayGameClick");
+		Do ("click Play0Cl");
 		Assert.Equal (new[] { 1, 1, 0, 0, 0, 0, 0, 1, 1, 0, 0 }, Enumerable.Range (1, 11).Select (i => Pref ("Un" + i)));
 	}
 

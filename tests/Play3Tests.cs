@@ -9,15 +9,13 @@ public class Play3Tests : Game
 	[Fact]
 	public void RoundStartsWithoutTheTilesOfEmptyFirstEntries ()
 	{
-		PlayerPrefs.SetInt ("BaiChon", 1);
-		Play ("Play4Cl");
+		Play ("Play4Cl", 1);
 		Assert.Equal ("Play3", Host.Scene);
 		Assert.Equal ("Closer", Text ("TextSong").text);
 		Assert.Equal ("Tiles Easy", Text ("TextMode").text);
 		Assert.Equal ("1000", Text ("TextDiamonds").text);
 		Assert.Equal (new[] { 6 }, Black ());
-		PlayerPrefs.SetInt ("BaiChon", 3);
-		Play ("Play5Cl");
+		Play ("Play5Cl", 3);
 		Assert.Equal ("Setting Fires", Text ("TextSong").text);
 		Assert.Equal ("Tiles Hard", Text ("TextMode").text);
 		Assert.Equal (new[] { 6, 11, 14, 20 }, Black ());
@@ -26,8 +24,7 @@ public class Play3Tests : Game
 	[Fact]
 	public void RowsOfEmptyEntriesComeBlankAndTapsPlayTheNextNonEmptyEntry ()
 	{
-		PlayerPrefs.SetInt ("BaiChon", 1);
-		Play ("Play4Cl");
+		Play ("Play4Cl", 1);
 		Do ("click Button6Click");
 		Assert.Equal ("play s2.wav\nplay s9.wav\nplay s18.wav\nplay s21.wav\nplay s28.wav\n", Printed ());
 		Do ("wait 0.35");
@@ -46,8 +43,7 @@ public class Play3Tests : Game
 	[Fact]
 	public void MissedBlackTileEndsTheRoundAndSpeedRisesEveryNineTurnsOfTheTopRow ()
 	{
-		PlayerPrefs.SetInt ("BaiChon", 1);
-		Play ("Play4Cl");
+		Play ("Play4Cl", 1);
 		int turns = 0;
 		float last = Y (17);
 		while (Play3.Speed == 1650 && turns < 10) {
@@ -67,8 +63,7 @@ public class Play3Tests : Game
 	[Fact]
 	public void HardModeRowsOfSeveralNotesGetTwoBlackTiles ()
 	{
-		PlayerPrefs.SetInt ("BaiChon", 8);
-		Play ("Play5Cl");
+		Play ("Play5Cl", 8);
 		foreach (string tile in new[] { "6", "11", "14", "20" }) {
 			Do ("click Button" + tile + "Click");
 		}
@@ -85,12 +80,11 @@ public class Play3Tests : Game
 	[Fact]
 	public void RoundEndAddsDiamondsAndKeepsTheBestPerMode ()
 	{
-		PlayerPrefs.SetInt ("BaiChon", 3);
-		Play ("Play5Cl");
+		Play ("Play5Cl", 3);
 		Do ("click Button6Click");
 		Do ("click Button5Click");
 		Assert.True (Play3.KetThuc);
-		Assert.Equal ("1001", Text ("TextDiamonds").text);
+		Assert.Equal ("29001", Text ("TextDiamonds").text);
 		Assert.Equal (1, Pref ("HighScorePlay5"));
 		Assert.Equal ("NEW BEST SCORE", Text ("EasyGO").text);
 		Do ("wait 1.6");
@@ -102,7 +96,7 @@ public class Play3Tests : Game
 		Do ("click Button6Click");
 		Do ("click Button7Click");
 		Assert.Equal ("BEST SCORE: 1", Text ("EasyGO").text);
-		Assert.Equal ("1002", Text ("TextDiamonds").text);
+		Assert.Equal ("29002", Text ("TextDiamonds").text);
 		Play ("Play4Cl");
 		Do ("click Button6Click");
 		Do ("click Button8Click");
