@@ -56,6 +56,33 @@ public abstract class Game
 		Do (black.Length == 0 ? "wait 0.017" : "click Button" + black[0] + "Click");
 	}
 
+	// Plays "Kanye" in hard mode up to its first row of two black tiles, at the top.
+	protected int[] FirstRowOfTwo (string button)
+	{
+		Play (button, 8);
+		foreach (string tile in new[] { "6", "11", "14", "20" }) {
+			Do ("click Button" + tile + "Click");
+		}
+		for (int frame = 0; Y (1) < 1000 && frame < 60; frame++) {
+			Do ("wait 0.017");
+		}
+		Printed ();
+		return Black ();
+	}
+
+	// Taps the lowest black tile each frame until the speed changes; counts the top row's turns back on top.
+	protected int TurnsUntilSpeedRises (Func<float> speed)
+	{
+		float start = speed (), last = Y (17);
+		int turns = 0;
+		while (speed () == start && turns < 10) {
+			TapLowest ();
+			turns += Y (17) > last ? 1 : 0;
+			last = Y (17);
+		}
+		return turns;
+	}
+
 	// Play Games keeps the best score ever reported, so each test reports a new one.
 	protected static int NewBest () { return best += 100; }
 	protected string Printed () { string s = Out.ToString (); Out.GetStringBuilder ().Clear (); return s; }

@@ -19,6 +19,7 @@ public class Play1Tests : Game
 		Assert.Equal ("29000", Text ("TextDiamonds").text);
 		Assert.Equal (new[] { 6, 11, 14, 20 }, Black ());
 		Assert.True (On ("CanvasGuide"));
+		Assert.True (PlayerPrefs.HasKey ("InitSound60"));
 		int firstNote = Pref ("InitSound0");
 		Do ("click RePlayClick");
 		Assert.Equal (firstNote, Pref ("InitSound0"));
@@ -50,23 +51,10 @@ public class Play1Tests : Game
 		Assert.True (Y (1) < 240);
 	}
 
-	int[] FirstRowOfTwo ()
-	{
-		Play ("Play1Cl", 8);
-		foreach (string tile in new[] { "6", "11", "14", "20" }) {
-			Do ("click Button" + tile + "Click");
-		}
-		for (int frame = 0; Y (1) < 1000 && frame < 60; frame++) {
-			Do ("wait 0.017");
-		}
-		Printed ();
-		return Black ();
-	}
-
 	[Fact]
 	public void HardModeRowOfTwoNeedsBothTilesWithinAFifthOfASecond ()
 	{
-		int[] pair = FirstRowOfTwo ();
+		int[] pair = FirstRowOfTwo ("Play1Cl");
 		Assert.Equal (2, pair.Length);
 		Assert.All (pair, i => Assert.True (i < 5));
 		Do ("click Button" + pair[0] + "Click");
@@ -76,7 +64,7 @@ public class Play1Tests : Game
 		Do ("wait 0.25");
 		Assert.False (Play1.KetThuc);
 
-		pair = FirstRowOfTwo ();
+		pair = FirstRowOfTwo ("Play1Cl");
 		Do ("click Button" + pair[0] + "Click");
 		Do ("wait 0.25");
 		Assert.True (Play1.KetThuc);
@@ -99,14 +87,7 @@ public class Play1Tests : Game
 	public void SpeedRisesEveryNineTurnsOfTheTopRow ()
 	{
 		Play ("Play0Cl");
-		int turns = 0;
-		float last = Y (17);
-		while (Play1.Speed == 1600 && turns < 10) {
-			TapLowest ();
-			turns += Y (17) > last ? 1 : 0;
-			last = Y (17);
-		}
-		Assert.Equal (9, turns);
+		Assert.Equal (9, TurnsUntilSpeedRises (() => Play1.Speed));
 		Assert.Equal (1600 + 1100 * 0.15f, Play1.Speed, 2);
 		Assert.False (Play1.KetThuc);
 	}

@@ -44,14 +44,7 @@ public class Play3Tests : Game
 	public void MissedBlackTileEndsTheRoundAndSpeedRisesEveryNineTurnsOfTheTopRow ()
 	{
 		Play ("Play4Cl", 1);
-		int turns = 0;
-		float last = Y (17);
-		while (Play3.Speed == 1650 && turns < 10) {
-			TapLowest ();
-			turns += Y (17) > last ? 1 : 0;
-			last = Y (17);
-		}
-		Assert.Equal (9, turns);
+		Assert.Equal (9, TurnsUntilSpeedRises (() => Play3.Speed));
 		Assert.Equal (1650 + 1100 * 0.15f, Play3.Speed, 2);
 		int missed = Black ().OrderBy (Y).First ();
 		Do ("wait 2.5");
@@ -63,12 +56,7 @@ public class Play3Tests : Game
 	[Fact]
 	public void HardModeRowsOfSeveralNotesGetTwoBlackTiles ()
 	{
-		Play ("Play5Cl", 8);
-		foreach (string tile in new[] { "6", "11", "14", "20" }) {
-			Do ("click Button" + tile + "Click");
-		}
-		Do ("wait 0.4");
-		int[] pair = Black ();
+		int[] pair = FirstRowOfTwo ("Play5Cl");
 		Assert.Equal (2, pair.Length);
 		Assert.All (pair, i => Assert.True (i < 5));
 		Do ("click Button" + pair[0] + "Click");
