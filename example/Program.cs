@@ -34,15 +34,15 @@ public static class Program
 		float seconds;
 		KeyCode key;
 		if (words[0] == "click" && words.Length == 2) {
-			MethodInfo method = Host.Objects.SelectMany (o => o.GetComponents<MonoBehaviour> ())
-				.Select (s => s.GetType ().GetMethod (words[1], BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, Type.EmptyTypes))
-				.FirstOrDefault (m => m != null);
-			if (method == null) {
-				Console.WriteLine ("no method " + words[1] + " in scene " + Host.Scene);
-				return;
+			foreach (MonoBehaviour script in Host.Objects.SelectMany (o => o.GetComponents<MonoBehaviour> ())) {
+				MethodInfo method = script.GetType ().GetMethod (words[1], BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, Type.EmptyTypes);
+				if (method != null) {
+					method.Invoke (script, null);
+					Host.Frame ();
+					return;
+				}
 			}
-			method.Invoke (Host.Objects.SelectMany (o => o.GetComponents<MonoBehaviour> ()).First (s => s.GetType () == method.DeclaringType), null);
-			Host.Frame ();
+			Console.WriteLine ("no method " + words[1] + " in scene " + Host.Scene);
 		} else if (words[0] == "wait" && words.Length == 2 && float.TryParse (words[1], out seconds)) {
 			for (int i = 0; i < seconds * 60; i++) {
 				Host.Frame ();

@@ -65,7 +65,8 @@ namespace UnityEngine.Purchasing
 
 		public static void Initialize (IStoreListener listener, ConfigurationBuilder builder)
 		{
-			listener.OnInitialized (new Store (listener, builder.products), new Store (listener, builder.products));
+			Store store = new Store (listener, builder.products);
+			listener.OnInitialized (store, store);
 		}
 
 		class Store : IStoreController, IExtensionProvider
