@@ -9,13 +9,15 @@ using UnityEngine.SceneManagement;
 
 public static class Program
 {
-	public static void Main ()
+	public static void Main (string[] args)
 	{
+		PlayerPrefs.Load (args.Length > 0 ? args[0] : "playerprefs.txt");
 		Start ();
 		string line;
 		while (!Host.Quit && (line = Console.ReadLine ()) != null) {
 			Command (line);
 		}
+		PlayerPrefs.Save ();
 	}
 
 	public static void Start ()

@@ -31,6 +31,7 @@ namespace GooglePlayGames
 		public void ReportProgress (string achievementID, double progress, Action<bool> callback)
 		{
 			achievements.Add (achievementID);
+			Console.WriteLine ("achievement " + achievementID);
 			callback (true);
 		}
 

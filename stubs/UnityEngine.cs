@@ -157,10 +157,23 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		static readonly Dictionary<string, int> ints = new Dictionary<string, int> ();
+		static string file;
 		public static int GetInt (string key) { int v; return ints.TryGetValue (key, out v) ? v : 0; }
 		public static void SetInt (string key, int value) { ints[key] = value; }
 		public static bool HasKey (string key) { return ints.ContainsKey (key); }
 		public static void DeleteAll () { ints.Clear (); }
+		public static void Save () { if (file != null) System.IO.File.WriteAllLines (file, ints.Select (p => p.Key + " " + p.Value)); }
+
+		// The host's part (not Unity API): names the file that keeps the values between starts, as the device does, and reads it.
+		public static void Load (string path)
+		{
+			file = path;
+			ints.Clear ();
+			foreach (string line in System.IO.File.Exists (path) ? System.IO.File.ReadAllLines (path) : new string[0]) {
+				string[] words = line.Split (' ');
+				ints[words[0]] = int.Parse (words[1]);
+			}
+		}
 	}
 
 	public class Sprite : Object { }

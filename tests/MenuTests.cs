@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
@@ -18,6 +20,24 @@ public class MenuTests : Game
 		Start ();
 		Assert.Equal (":700", Text ("TextDiamonds").text);
 		Assert.Equal (0, Pref ("SoLanPlay"));
+	}
+
+	[Fact]
+	public void ProgressIsKeptInTheNamedFileBetweenStarts ()
+	{
+		string file = Path.Combine (Directory.CreateTempSubdirectory ().FullName, "playerprefs.txt");
+		try {
+			UnityPurchasing.TestPays = true;
+			Console.SetIn (new StringReader ("click InApp1CL\nclick ButtonBuy2CL\nclick QuitCL\n"));
+			Program.Main (new[] { file });
+			PlayerPrefs.DeleteAll ();
+			Console.SetIn (new StringReader ("click MoreSongClick\n"));
+			Program.Main (new[] { file });
+			Assert.Equal (":29000", Text ("TextDiamonds").text);
+			Assert.False (Image ("ImageSong2").enabled);
+		} finally {
+			Directory.Delete (Path.GetDirectoryName (file), true);
+		}
 	}
 
 	[Fact]
