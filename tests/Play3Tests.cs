@@ -38,6 +38,12 @@ public class Play3Tests : Game
 		Do ("click Button" + black[0] + "Click");
 		Assert.Equal ("play s21.wav\n", Printed ());
 		Assert.Equal (2, Play3.CrScore);
+		Play ("Play4Cl", 2);
+		while (Play3.BienChay < 52 && !Play3.KetThuc) {
+			TapLowest ();
+			Assert.True (Printed ().Split ('\n').Length <= 5);	// one entry: at most a chord of four notes
+		}
+		Assert.Equal (21, Play3.CrScore);
 	}
 
 	[Fact]

@@ -138,7 +138,7 @@ public class Play3Script : MonoBehaviour {
 
 		"0WrH", "", "", "H", "", "", "G", "", "QrYZ", "", "", "Z", "", "", "Z", "", 
 
-		"*QEJ", "", "We could be together, if you want.", "J", "", "", "J", "", "(WrJ","k","", "k", "", "", "J", "", 
+		"*QEJ", "", "" /* We could be together, if you want. */, "J", "", "", "J", "", "(WrJ","k","", "k", "", "", "J", "", 
 
 		"0WrH", "", "", "", "a", "", "O", "", "QrY", "", "", "", "a", "a", "a", "P", 
 
@@ -159,11 +159,11 @@ public class Play3Script : MonoBehaviour {
 
 		"", "","O", "0Wrf", "D", "S", "f", "D", "S", "QrYf", "D", "S", "a","", "",
 
-		"*QE", "G", "G", "G", "G", "G", "G", "H", "(Wr", "D", "Think it's funny, but.", "", "","", "",
+		"*QE", "G", "G", "G", "G", "G", "G", "H", "(Wr", "D", "" /* Think it's funny, but. */, "", "","", "",
 
 		"a", "0Wrf", "D", "S", "f", "D", "S", "QrYf", "D", "S", "a","", "",
 
-		"*QE", "G", "G", "G", "G", "G", "G", "H", "(Wr", "D", "Oh my god, I could die in your arms.", "D", "S", "a",
+		"*QE", "G", "G", "G", "G", "G", "G", "H", "(Wr", "D", "" /* Oh my god, I could die in your arms. */, "D", "S", "a",
 
 		"0Wrf", "", "", "0Wrf", "D", "f", "QrYG", "", "", "QrYG", "D", "G",
 
@@ -171,7 +171,7 @@ public class Play3Script : MonoBehaviour {
 
 		"O", "0Wrk", "J", "H", "0Wrk", "J", "H", "QrYk", "J", "H", "QrYG", "", "",
 
-		"*QE", "", "", "*QEH", "G", "f", "(WrD","","I've been waitin' for the night to fall.", "", "","",
+		"*QE", "", "", "*QEH", "G", "f", "(WrD","","" /* I've been waitin' for the night to fall. */, "", "","",
 
 		"0Wr","","", "0Wr","","","QrY","S","S","S","QrYS","D","","","*QE","S","S","S","*QES","D","","","(Wr","S","S","S","(WrS","D","a","P"};
 	#endregion
