@@ -856,12 +856,12 @@ public class Play3Script : MonoBehaviour {
 					SoBaiUnlock++;
 				}
 			}
-			int kr = Random.Range (1, SoBaiUnlock + 1);
-			int krdem = 0;
+			int randon = Random.Range (1, SoBaiUnlock + 1);
+			int baihopdangkiem = 0;
 			for (int i = 1; i < 16; i++) {
 				if (PlayerPrefs.GetInt ("Buy" + i.ToString ()) == 1) {
-					krdem++;
-					if (krdem == kr) {
+					baihopdangkiem++;
+					if (baihopdangkiem == randon) {
 						switch (i) {
 						case 1:
 							BaiDuocChon = Bai1;
@@ -1058,15 +1058,15 @@ public class Play3Script : MonoBehaviour {
 		s = new int[61];
 		p = new int[61];
 
-		string PDao="s";
+		string FolderPath="s";
 		if(PlayerPrefs.GetInt("Piano")==0){
-			PDao="g";
+			FolderPath="g";
 		}
 
 		if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 			AndroidNativeAudio.makePool ();
 			for (int i = 0; i < 61; i++) {
-				s[i] =  AndroidNativeAudio.load(PDao+(i+1).ToString()+".wav",false);
+				s[i] =  AndroidNativeAudio.load(FolderPath+(i+1).ToString()+".wav",false);
 				PlayerPrefs.SetInt ("InitSound"+i.ToString(), s[i]);
 			}
 			PlayerPrefs.SetInt ("DaLoadSound", 1);
@@ -2291,10 +2291,10 @@ public class Play3Script : MonoBehaviour {
 
 	private void ChuyenMau() {
 		for (int i = 0; i < BaiDuocChon [BienChay].Length/2; i++) {
-			int kkk = int.Parse(BaiDuocChon [BienChay].Substring(i*2,2));
-			if(kkk<80)
+			int tam = int.Parse(BaiDuocChon [BienChay].Substring(i*2,2));
+			if(tam<80)
 			{
-				p[kkk] = AndroidNativeAudio.play(s[kkk],1,-1,1,0,1);
+				p[tam] = AndroidNativeAudio.play(s[tam],1,-1,1,0,1);
 			}
 		}
 		Kt5 = false;
@@ -2402,20 +2402,20 @@ public class Play3Script : MonoBehaviour {
 		if (KTPhim1) {
 			if (Time.time - TGPhim1 > TGGiuaHaiPhim) {
 				Speed = 0;
-				float kk = 99999;
-				int Posc = 1;
+				float YMin = 99999;
+				int VTMin = 1;
 				for (int i = 1; i < 21; i++) {
 					gox = GameObject.Find ("Button"+i.ToString());
 					imx = gox.GetComponent<Image> ();
 					if (imx.sprite == BlackS) {
-						if (gox.transform.position.y < kk) {
-							kk = gox.transform.position.y;
-							Posc = i;
+						if (gox.transform.position.y < YMin) {
+							YMin = gox.transform.position.y;
+							VTMin = i;
 						}
 					}
 				}
 				KTPhim1 = false;
-				ButtonBiBlink = "Button" + Posc.ToString ();
+				ButtonBiBlink = "Button" + VTMin.ToString ();
 				MauBiBlink = BlackS;
 				BDDemBlink = Time.time;
 				KTBlink = true;
