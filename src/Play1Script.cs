@@ -412,25 +412,21 @@ public class Play1Script : MonoBehaviour
 		teG.text = "";
 		Au = GetComponents<AudioSource> ();
 
-		int ij = 6;
 		GameObject go2;
 		Image im2;
-		go2 = GameObject.Find ("Button" + ij.ToString ());
+		go2 = GameObject.Find ("Button6");
 		im2 = go2.GetComponent<Image> ();
 		im2.sprite = BlackS;
 
-		ij = 11;
-		go2 = GameObject.Find ("Button" + ij.ToString ());
+		go2 = GameObject.Find ("Button11");
 		im2 = go2.GetComponent<Image> ();
 		im2.sprite = BlackS;
 
-		ij = 14;
-		go2 = GameObject.Find ("Button" + ij.ToString ());
+		go2 = GameObject.Find ("Button14");
 		im2 = go2.GetComponent<Image> ();
 		im2.sprite = BlackS;
 
-		ij = 20;
-		go2 = GameObject.Find ("Button" + ij.ToString ());
+		go2 = GameObject.Find ("Button20");
 		im2 = go2.GetComponent<Image> ();
 		im2.sprite = BlackS;
 
@@ -592,10 +588,9 @@ public class Play1Script : MonoBehaviour
 
 		Init (BaiDuocChon);
 		for (int z = 0; z < BaiDuocChon.Length; z++) {
-			string tambs = "",tem1;
+			string tambs = "";
 			for (int j = 0; j < BaiDuocChon [z].Length; j++) {
-				tem1 = CharToNum (BaiDuocChon [z] [j]);
-				tambs += tem1;
+				tambs += CharToNum (BaiDuocChon [z] [j]);
 			}
 			BaiDuocChon [z] = tambs;
 		}

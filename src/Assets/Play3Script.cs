@@ -833,20 +833,16 @@ public class Play3Script : MonoBehaviour {
 		texti = ScoreGO.GetComponent<Text> ();
 		texti.text = "";
 		Au = GetComponents<AudioSource> ();
-		int ki = 6;
-		btj = GameObject.Find ("Button" + ki.ToString ());
+		btj = GameObject.Find ("Button6");
 		imj = btj.GetComponent<Image> ();
 		imj.sprite = BlackS;
-		ki = 11;
-		btj = GameObject.Find ("Button" + ki.ToString ());
+		btj = GameObject.Find ("Button11");
 		imj = btj.GetComponent<Image> ();
 		imj.sprite = BlackS;
-		ki = 14;
-		btj = GameObject.Find ("Button" + ki.ToString ());
+		btj = GameObject.Find ("Button14");
 		imj = btj.GetComponent<Image> ();
 		imj.sprite = BlackS;
-		ki = 20;
-		btj = GameObject.Find ("Button" + ki.ToString ());
+		btj = GameObject.Find ("Button20");
 		imj = btj.GetComponent<Image> ();
 		imj.sprite = BlackS;
 		if (PlayerPrefs.GetInt ("BaiChon") == 0) {
