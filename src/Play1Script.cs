@@ -263,6 +263,19 @@ public class Play1Script : MonoBehaviour
 			Social.localUser.Authenticate((bool success) => {
 				if (success) {
 					PlayerPrefs.SetInt ("DaLogin", 1);
+					Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay0"), "YOUR_LEADERBOARD_ID_0",(bool x) => {
+					});
+					Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay1"), "YOUR_LEADERBOARD_ID_1",(bool x) => {
+					});
+					Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay2"), "YOUR_LEADERBOARD_ID_2",(bool x) => {
+					});
+					Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay3"), "YOUR_LEADERBOARD_ID_3",(bool x) => {
+					});
+					Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay4"), "YOUR_LEADERBOARD_ID_4",(bool x) => {
+					});
+					Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay5"), "YOUR_LEADERBOARD_ID_5",(bool x) => {
+					});
+					Social.ShowLeaderboardUI ();
 				}
 		});
 		if (PlayerPrefs.GetInt ("DaLogin") == 0) {
@@ -272,28 +285,6 @@ public class Play1Script : MonoBehaviour
 					}
 			});
 		}
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay0"), "YOUR_LEADERBOARD_ID_0",(bool success) => {
-
-			});
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay1"), "YOUR_LEADERBOARD_ID_1",(bool success) => {
-
-			
-			});
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay2"), "YOUR_LEADERBOARD_ID_2",(bool success) => {
-
-			});
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay3"), "YOUR_LEADERBOARD_ID_3",(bool success) => {
-			
-			});
-			Social.ShowLeaderboardUI ();
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay4"), "YOUR_LEADERBOARD_ID_4",(bool success) => {
-			
-			});
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay5"), "YOUR_LEADERBOARD_ID_5",(bool success) => {
-			
-			});
-			Social.ShowLeaderboardUI ();
-		Social.ShowLeaderboardUI ();
 	}
 	void Start () {
         AdmobMIRETRA._showBanner();

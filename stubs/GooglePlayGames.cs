@@ -1,6 +1,8 @@
 // Stand-in for the Google Play Games plug-in (GooglePlayGames): there is no account service here,
-// so the local player is signed in at once; scores and achievements are kept in memory.
+// so the local player is signed in, but the answer comes at the end of the frame, as a real sign-in
+// answers later; scores and achievements are kept in memory.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
@@ -17,7 +19,13 @@ namespace GooglePlayGames
 
 		public ILocalUser localUser { get { return this; } }
 
-		public void Authenticate (Action<bool> callback) { callback (true); }
+		public void Authenticate (Action<bool> callback) { Host.Coroutines.Add (SignIn (callback)); }
+
+		static IEnumerator SignIn (Action<bool> callback)
+		{
+			callback (true);
+			yield break;
+		}
 
 		public void ReportScore (long score, string board, Action<bool> callback)
 		{

@@ -85,6 +85,7 @@ public class MenuTests : Game
 		Do ("click Button5CC");
 		Assert.Equal (5, Pref ("BaiChon"));
 		Assert.False (On ("CanvasSong"));
+		Assert.Contains ("AdmobVNTIS banner shown", Printed ());
 		Do ("click Button0CC");
 		Assert.Equal (0, Pref ("BaiChon"));
 	}
@@ -139,7 +140,7 @@ public class MenuTests : Game
 		Assert.Equal (1, Pref ("DaLogin"));
 		string shown = Printed ();
 		for (int i = 0; i < 6; i++) {
-			Assert.Contains ("leaderboard YOUR_LEADERBOARD_ID_" + i + ": " + (best + i), shown);
+			Assert.Single (shown.Split ('\n'), line => line == "leaderboard YOUR_LEADERBOARD_ID_" + i + ": " + (best + i));
 		}
 	}
 

@@ -214,6 +214,6 @@ public class Play1Tests : Game
 		PlayerPrefs.SetInt ("HighScorePlay0", best);
 		Do ("click TopClick");
 		Assert.Equal (1, Pref ("DaLogin"));
-		Assert.Contains ("leaderboard YOUR_LEADERBOARD_ID_0: " + best, Printed ());
+		Assert.Single (Printed ().Split ('\n'), line => line == "leaderboard YOUR_LEADERBOARD_ID_0: " + best);
 	}
 }

@@ -117,7 +117,7 @@ public class Play3Tests : Game
 		int best = NewBest ();
 		PlayerPrefs.SetInt ("HighScorePlay4", best);
 		Do ("click TopClick");
-		Assert.Contains ("leaderboard LEADERBOARD_ID_PLAY4: " + best, Printed ());
+		Assert.Single (Printed ().Split ('\n'), line => line == "leaderboard LEADERBOARD_ID_PLAY4: " + best);
 		Do ("key Escape");
 		Do ("click HomeClick");
 		Assert.Equal ("Menu", Host.Scene);

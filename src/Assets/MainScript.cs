@@ -290,18 +290,21 @@ public class MainScript : MonoBehaviour {
 		ClickS.Play ();
 		PlayerPrefs.SetInt ("BaiChon", 4);
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 	public void Button5CC() {
 		ClickS.Play ();
 		PlayerPrefs.SetInt ("BaiChon", 5);
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 	public void Button6CC() {
 		ClickS.Play ();
 		PlayerPrefs.SetInt ("BaiChon", 6);
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 	public void Button7CC() {
@@ -457,30 +460,25 @@ public class MainScript : MonoBehaviour {
         	imx.sprite = PlayGameGachS;
         	PlayerPrefs.SetInt("PlayGame", 1);
 		}
-		if (PlayerPrefs.GetInt("DaLogin") == 0) {
-			PlayGamesPlatform.Activate();
-			Social.localUser.Authenticate((bool success) => {
-			    if (success) {
-			        PlayerPrefs.SetInt("DaLogin", 1);
-			    }
-			});
-		}
-		if (PlayerPrefs.GetInt("DaLogin") == 1) {
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay0"), "YOUR_LEADERBOARD_ID_0", (bool success) => {
-			});
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay1"), "YOUR_LEADERBOARD_ID_1", (bool success) => {
-			});
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay2"), "YOUR_LEADERBOARD_ID_2", (bool success) => {
-			});
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay3"), "YOUR_LEADERBOARD_ID_3", (bool success) => {
-			});
-			Social.ShowLeaderboardUI ();
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay4"), "YOUR_LEADERBOARD_ID_4", (bool success) => {
-			});
-			Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay5"), "YOUR_LEADERBOARD_ID_5", (bool success) => {
-			});
-			Social.ShowLeaderboardUI ();
-		}
+		PlayGamesPlatform.Activate();
+		Social.localUser.Authenticate((bool success) => {
+		    if (success) {
+		        PlayerPrefs.SetInt("DaLogin", 1);
+				Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay0"), "YOUR_LEADERBOARD_ID_0", (bool x) => {
+				});
+				Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay1"), "YOUR_LEADERBOARD_ID_1", (bool x) => {
+				});
+				Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay2"), "YOUR_LEADERBOARD_ID_2", (bool x) => {
+				});
+				Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay3"), "YOUR_LEADERBOARD_ID_3", (bool x) => {
+				});
+				Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay4"), "YOUR_LEADERBOARD_ID_4", (bool x) => {
+				});
+				Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay5"), "YOUR_LEADERBOARD_ID_5", (bool x) => {
+				});
+				Social.ShowLeaderboardUI ();
+		    }
+		});
 	}
 		
 	public void QuitCL() {

@@ -1022,6 +1022,19 @@ public class Play3Script : MonoBehaviour {
 		Social.localUser.Authenticate ((bool success) => {
 			if (success) {
 				PlayerPrefs.SetInt ("DaLogin", 1);
+				Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay0"), "LEADERBOARD_ID_PLAY0", (bool x) => {
+				});
+				Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay1"), "LEADERBOARD_ID_PLAY1", (bool x) => {
+				});
+				Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay2"), "LEADERBOARD_ID_PLAY2", (bool x) => {
+				});
+				Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay3"), "LEADERBOARD_ID_PLAY3", (bool x) => {
+				});
+				Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay4"), "LEADERBOARD_ID_PLAY4", (bool x) => {
+				});
+				Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay5"), "LEADERBOARD_ID_PLAY5", (bool x) => {
+				});
+				Social.ShowLeaderboardUI ();
 			}
 		});
 		if (PlayerPrefs.GetInt ("DaLogin") == 0) {
@@ -1031,21 +1044,6 @@ public class Play3Script : MonoBehaviour {
 				}
 			});
 		}
-		Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay0"), "LEADERBOARD_ID_PLAY0", (bool success) => {
-		});
-		Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay1"), "LEADERBOARD_ID_PLAY1", (bool success) => {
-		});
-		Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay2"), "LEADERBOARD_ID_PLAY2", (bool success) => {
-		});
-		Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay3"), "LEADERBOARD_ID_PLAY3", (bool success) => {
-		});
-		Social.ShowLeaderboardUI ();
-		Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay4"), "LEADERBOARD_ID_PLAY4", (bool success) => {
-		});
-		Social.ReportScore (PlayerPrefs.GetInt ("HighScorePlay5"), "LEADERBOARD_ID_PLAY5", (bool success) => {
-		});
-		Social.ShowLeaderboardUI ();
-		Social.ShowLeaderboardUI ();
 	}
 	#endregion
 

@@ -20,12 +20,12 @@ public class IAPManager : MonoBehaviour, IStoreListener
 
 	public void Buy30000 ()
 	{
-		StoreController.InitiatePurchase (PRODUCT_30000);
+		StoreController?.InitiatePurchase (PRODUCT_30000);
 	}
 
 	public void Buynoads ()
 	{
-		StoreController.InitiatePurchase (PRODUCT_NOADS);
+		StoreController?.InitiatePurchase (PRODUCT_NOADS);
 	}
 
 	public void OnInitialized (IStoreController controller, IExtensionProvider extensions)
